@@ -49,7 +49,7 @@ namespace FennoVo
             {
                 try
                 {
-                    string args = "--disable-web-security --allow-running-insecure-content --autoplay-policy=no-user-gesture-required --disable-features=msWebOOUI,msPdfOOUI,Translate";
+                    string args = "--autoplay-policy=no-user-gesture-required --disable-features=msWebOOUI,msPdfOOUI,Translate";
                     var options = new CoreWebView2EnvironmentOptions(args, null, null, false, null);
                     var env = await CoreWebView2Environment.CreateAsync(null, this.dataDir, options);
                     await wv.EnsureCoreWebView2Async(env);
