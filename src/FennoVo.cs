@@ -50,7 +50,7 @@ namespace FennoVo
                 try
                 {
                     string args = "--autoplay-policy=no-user-gesture-required --disable-features=msWebOOUI,msPdfOOUI,Translate";
-                    var options = new CoreWebView2EnvironmentOptions(args, null, null, false, null);
+                    var options = new CoreWebView2EnvironmentOptions(args);
                     var env = await CoreWebView2Environment.CreateAsync(null, this.dataDir, options);
                     await wv.EnsureCoreWebView2Async(env);
                     wv.CoreWebView2.Settings.AreDevToolsEnabled = false;

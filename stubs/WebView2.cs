@@ -11,7 +11,7 @@ namespace Microsoft.Web.WebView2.Core
 {
     public class CoreWebView2EnvironmentOptions
     {
-        public CoreWebView2EnvironmentOptions(string browserArguments, string language, string browserVersion, bool singleSignOn, object schemes) { }
+        public CoreWebView2EnvironmentOptions(string browserArguments) { }
     }
 
     public class CoreWebView2Environment
